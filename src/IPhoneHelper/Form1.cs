@@ -17,6 +17,7 @@ namespace BackupHelper
         private SshExec SSHEXEC;
         private string SauvSelected;
         private Sftp SFTP;
+        private string DossierSauv = Path.Combine(Path.GetPathRoot(Application.StartupPath), "BackupHelper", "Sauvegardes");
 
         private delegate void ThreadOpe();
         private delegate void ProgressUpdate(int Transf, int Total);
@@ -27,13 +28,13 @@ namespace BackupHelper
             InitializeComponent();
 
             // Création du dossier de sauvegardes
-            if (Directory.Exists(@"C:\BackupHelper\Sauvegardes\"))
+            if (Directory.Exists(DossierSauv))
             {
                 // Il existe déjà
             }
             else
             {
-                System.IO.Directory.CreateDirectory(@"C:\BackupHelper\Sauvegardes\");
+                System.IO.Directory.CreateDirectory(DossierSauv);
             }
 
             UpdateListBoxSauv();
@@ -208,7 +209,7 @@ namespace BackupHelper
 
         private void backgroundWorkerSAUV_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (Directory.Exists(@"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text))
+            if (Directory.Exists(Path.Combine(DossierSauv, textBoxSAUV.Text)))
             {
                 DialogResult result;
                 if (englishToolStripMenuItem.Enabled == true) result = MessageBox.Show("Une sauvegarde possède dejà se nom. Voulez-vous l'ecraser ?", "Sauvegarde existantante", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
@@ -227,7 +228,7 @@ namespace BackupHelper
             }
             else
             {
-                System.IO.Directory.CreateDirectory(@"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text);
+                System.IO.Directory.CreateDirectory(Path.Combine(DossierSauv, textBoxSAUV.Text));
             }
             try
             {
@@ -304,7 +305,7 @@ namespace BackupHelper
                 {
                     this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Getting archive..." });
                 }
-                SFTP.Get("/private/var/tmp/Contacts.tar.gz", @"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text + @"\Contacts.tar.gz");
+                SFTP.Get("/private/var/tmp/Contacts.tar.gz", Path.Combine(DossierSauv, textBoxSAUV.Text, "Contacts.tar.gz"));
                 backgroundWorkerSAUV.ReportProgress(16);
                 if (englishToolStripMenuItem.Enabled == true)
                 {
@@ -339,7 +340,7 @@ namespace BackupHelper
                 {
                     this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Getting archive..." });
                 }
-                SFTP.Get("/private/var/tmp/Messages.tar.gz", @"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text + @"\Messages.tar.gz");
+                SFTP.Get("/private/var/tmp/Messages.tar.gz", Path.Combine(DossierSauv, textBoxSAUV.Text, "Messages.tar.gz"));
                 backgroundWorkerSAUV.ReportProgress(25);
                 if (englishToolStripMenuItem.Enabled == true)
                 {
@@ -374,7 +375,7 @@ namespace BackupHelper
                 {
                     this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Getting archive..." });
                 }
-                SFTP.Get("/private/var/tmp/Photos.tar.gz", @"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text + @"\Photos.tar.gz");
+                SFTP.Get("/private/var/tmp/Photos.tar.gz", Path.Combine(DossierSauv, textBoxSAUV.Text, "Photos.tar.gz"));
                 backgroundWorkerSAUV.ReportProgress(34);
                 if (englishToolStripMenuItem.Enabled == true)
                 {
@@ -409,7 +410,7 @@ namespace BackupHelper
                 {
                     this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Getting archive..." });
                 }
-                SFTP.Get("/private/var/tmp/Sources1.tar.gz", @"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text + @"\Sources1.tar.gz");
+                SFTP.Get("/private/var/tmp/Sources1.tar.gz", Path.Combine(DossierSauv, textBoxSAUV.Text, "Sources1.tar.gz"));
                 backgroundWorkerSAUV.ReportProgress(43);
                 if (englishToolStripMenuItem.Enabled == true)
                 {
@@ -441,7 +442,7 @@ namespace BackupHelper
                 {
                     this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Getting archive..." });
                 }
-                SFTP.Get("/private/var/tmp/Sources2.tar.gz", @"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text + @"\Sources2.tar.gz");
+                SFTP.Get("/private/var/tmp/Sources2.tar.gz", Path.Combine(DossierSauv, textBoxSAUV.Text, "Sources2.tar.gz"));
                 backgroundWorkerSAUV.ReportProgress(52);
                 if (englishToolStripMenuItem.Enabled == true)
                 {
@@ -480,7 +481,7 @@ namespace BackupHelper
                         {
                             this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Getting archive..." });
                         }
-                        SFTP.Get("/private/var/tmp/Downloads.tar.gz", @"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text + @"\Downloads.tar.gz");
+                        SFTP.Get("/private/var/tmp/Downloads.tar.gz", Path.Combine(DossierSauv, textBoxSAUV.Text, "Downloads.tar.gz"));
                         backgroundWorkerSAUV.ReportProgress(61);
                         if (englishToolStripMenuItem.Enabled == true)
                         {
@@ -517,7 +518,7 @@ namespace BackupHelper
                 {
                     this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Getting archive..." });
                 }
-                SFTP.Get("/private/var/tmp/Prefs.tar.gz", @"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text + @"\Prefs.tar.gz");
+                SFTP.Get("/private/var/tmp/Prefs.tar.gz", Path.Combine(DossierSauv, textBoxSAUV.Text, "Prefs.tar.gz"));
                 backgroundWorkerSAUV.ReportProgress(70);
                 if (englishToolStripMenuItem.Enabled == true)
                 {
@@ -543,7 +544,7 @@ namespace BackupHelper
                     this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Sending necessary files..." });
                 }
                 backgroundWorkerSAUV.ReportProgress(73);
-                SFTP.Put(Application.StartupPath + @"\apt.deb", @"/tmp/apt.deb");
+                SFTP.Put(Path.Combine(Application.StartupPath, "apt.deb"), @"/tmp/apt.deb");
                 backgroundWorkerSAUV.ReportProgress(76);
                 #endregion
                 #region Installation des logiciels nécessaires
@@ -580,7 +581,7 @@ namespace BackupHelper
                 {
                     this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Getting applications list..." });
                 }
-                SFTP.Get("/private/var/tmp/pkg.list", @"C:\BackupHelper\Sauvegardes\" + textBoxSAUV.Text + @"\pkg.list");
+                SFTP.Get("/private/var/tmp/pkg.list", Path.Combine(DossierSauv, textBoxSAUV.Text, "pkg.list"));
                 backgroundWorkerSAUV.ReportProgress(91);
                 if (englishToolStripMenuItem.Enabled == true)
                 {
@@ -682,7 +683,7 @@ namespace BackupHelper
             {
                 #region Restauration des Contacts
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Envoi de l'archive des Contacts..." });
-                SFTP.Put(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\Contacts.tar.gz", @"/private/var/tmp/Contacts.tar.gz");
+                SFTP.Put(Path.Combine(DossierSauv, SauvSelected, "Contacts.tar.gz"), @"/private/var/tmp/Contacts.tar.gz");
                 backgroundWorkerREST.ReportProgress(6);
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Décompression de l'archive des Contacts..." });
                 SSHEXEC.RunCommand("cd /tmp && tar -zxvf Contacts.tar.gz -C /");
@@ -695,7 +696,7 @@ namespace BackupHelper
             {
                 #region Restauration des Messages
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Envoi de l'archive des Messages..." });
-                SFTP.Put(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\Messages.tar.gz", @"/private/var/tmp/Messages.tar.gz");
+                SFTP.Put(Path.Combine(DossierSauv, SauvSelected, "Messages.tar.gz"), @"/private/var/tmp/Messages.tar.gz");
                 backgroundWorkerREST.ReportProgress(12);
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Décompression de l'archive des Messages..." });
                 SSHEXEC.RunCommand("cd /tmp && tar -zxvf Messages.tar.gz -C /");
@@ -709,7 +710,7 @@ namespace BackupHelper
             {
                 #region Restauration des Photos
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Envoi de l'archive des Photos..." });
-                SFTP.Put(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\Photos.tar.gz", @"/private/var/tmp/Photos.tar.gz");
+                SFTP.Put(Path.Combine(DossierSauv, SauvSelected, "Photos.tar.gz"), @"/private/var/tmp/Photos.tar.gz");
                 backgroundWorkerREST.ReportProgress(21);
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Décompression de l'archive des Photos..." });
                 SSHEXEC.RunCommand("cd /tmp && tar -zxvf Photos.tar.gz -C /");
@@ -723,7 +724,7 @@ namespace BackupHelper
             {
                 #region Restauration des Sources
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Envoi de la prèmiere archive des Sources..." });
-                SFTP.Put(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\Sources1.tar.gz", @"/private/var/tmp/Sources1.tar.gz");
+                SFTP.Put(Path.Combine(DossierSauv, SauvSelected, "Sources1.tar.gz"), @"/private/var/tmp/Sources1.tar.gz");
                 backgroundWorkerREST.ReportProgress(30);
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Décompression de l'archive des Sources..." });
                 SSHEXEC.RunCommand("cd /tmp && tar -zxvf Sources1.tar.gz -C /");
@@ -732,7 +733,7 @@ namespace BackupHelper
                 SSHEXEC.RunCommand("cd /tmp && rm -rf ./Sources1.tar.gz");
                 backgroundWorkerREST.ReportProgress(36);
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Envoi de la seconde archive des Sources..." });
-                SFTP.Put(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\Sources2.tar.gz", @"/private/var/tmp/Sources2.tar.gz");
+                SFTP.Put(Path.Combine(DossierSauv, SauvSelected, "Sources2.tar.gz"), @"/private/var/tmp/Sources2.tar.gz");
                 backgroundWorkerREST.ReportProgress(39);
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Décompression de l'archive des Sources..." });
                 SSHEXEC.RunCommand("cd /tmp && tar -zxvf Sources2.tar.gz -C /");
@@ -753,10 +754,10 @@ namespace BackupHelper
                     {
                         if (Folder.Contains("Downloads"))
                         {
-                           File.Create(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\exist").Close();
+                           File.Create(Path.Combine(DossierSauv, SauvSelected, "exist")).Close();
                            backgroundWorkerREST.ReportProgress(51);
                            this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Envoi de l'archive du dossier Downloads..." });
-                           SFTP.Put(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\Downloads.tar.gz", @"/private/var/tmp/Downloads.tar.gz");
+                           SFTP.Put(Path.Combine(DossierSauv, SauvSelected, "Downloads.tar.gz"), @"/private/var/tmp/Downloads.tar.gz");
                            backgroundWorkerREST.ReportProgress(54);
                            this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Décompression de l'archive du dossier Downloads..." });
                            SSHEXEC.RunCommand("cd /tmp && tar -zxvf Downloads.tar.gz -C /");
@@ -765,9 +766,9 @@ namespace BackupHelper
                            SSHEXEC.RunCommand("cd /tmp && rm -rf ./Downloads.tar.gz");
                         }
                     }
-                    if (File.Exists(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\exist"))
+                    if (File.Exists(Path.Combine(DossierSauv, SauvSelected, "exist")))
                     {
-                        File.Delete(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\exist");
+                        File.Delete(Path.Combine(DossierSauv, SauvSelected, "exist"));
                         backgroundWorkerREST.ReportProgress(60);
                         break;
                     }
@@ -782,7 +783,7 @@ namespace BackupHelper
             {
                 #region Restauration des Préférences
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Envoi de l'archive des Préférences..." });
-                SFTP.Put(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\Prefs.tar.gz", @"/private/var/tmp/Prefs.tar.gz");
+                SFTP.Put(Path.Combine(DossierSauv, SauvSelected, "Prefs.tar.gz"), @"/private/var/tmp/Prefs.tar.gz");
                 backgroundWorkerREST.ReportProgress(63);
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Décompression de l'archive des Préférences..." });
                 SSHEXEC.RunCommand("cd /tmp && tar -zxvf Prefs.tar.gz -C /");
@@ -796,7 +797,7 @@ namespace BackupHelper
             {
                 #region Preparation
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Préparation..." });
-                SFTP.Put(Application.StartupPath + @"\apt.deb", @"/private/var/tmp/apt.deb");
+                SFTP.Put(Path.Combine(Application.StartupPath, "apt.deb"), @"/private/var/tmp/apt.deb");
                 backgroundWorkerREST.ReportProgress(72);
                 SSHEXEC.RunCommand("cd /tmp && dpkg -i apt.deb");
                 backgroundWorkerREST.ReportProgress(75);
@@ -812,7 +813,7 @@ namespace BackupHelper
                 #region Restauration des Logiciels
                 this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Réinstallation des Applications..." });
                 int filecount = 0;
-                StreamReader sr0 = new StreamReader(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\pkg.list");
+                StreamReader sr0 = new StreamReader(Path.Combine(DossierSauv, SauvSelected, "pkg.list"));
                 string Line0 = sr0.ReadLine();
                 while ((Line0) != null)
                 {
@@ -820,7 +821,7 @@ namespace BackupHelper
                     Line0 = sr0.ReadLine();
                 }
                 sr0.Close();
-                StreamReader sr = new StreamReader(@"C:\BackupHelper\Sauvegardes\" + SauvSelected + @"\pkg.list");
+                StreamReader sr = new StreamReader(Path.Combine(DossierSauv, SauvSelected, "pkg.list"));
                 string Line = sr.ReadLine();
                 int progress = 0;
                 while ((Line) != null)
@@ -879,7 +880,7 @@ namespace BackupHelper
             checkBoxCYDIAAPPrest.Checked = false;
             if (listBoxSAUV.SelectedItem != null)
             {
-                SauvSelected = @"C:\BackupHelper\Sauvegardes\" + listBoxSAUV.SelectedItem.ToString() + @"\";
+                SauvSelected = Path.Combine(DossierSauv, listBoxSAUV.SelectedItem.ToString());
                 string[] ArchList = Directory.GetFiles(SauvSelected);
                 for (int i = 0; i < ArchList.Length; i++)
                 {
@@ -912,7 +913,7 @@ namespace BackupHelper
         private void UpdateListBoxSauv()
         {
             listBoxSAUV.Items.Clear();
-            string[] Dirs = Directory.GetDirectories(@"C:\BackupHelper\Sauvegardes\");
+            string[] Dirs = Directory.GetDirectories(DossierSauv);
             for (int i = 0; i < Dirs.Length; i++)
             {
                 string Line = Dirs[i];
@@ -972,7 +973,7 @@ namespace BackupHelper
 
         private void MajToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start(Application.StartupPath + @"\Updater.exe");
+            Process p = Process.Start(Path.Combine(Application.StartupPath, "Updater.exe"));
         }
 
         private void françaisToolStripMenuItem_Click(object sender, EventArgs e)
