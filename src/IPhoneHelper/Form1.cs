@@ -871,7 +871,7 @@ namespace BackupHelper
             checkBoxPHOTOSrest.Enabled = false;
             checkBoxSOURCESrest.Enabled = false;
             checkBoxDOWNrest.Enabled = false;
-            checkBoxCYDIAAPPrest.Checked = false;
+            checkBoxCYDIAAPPrest.Enabled = false;
             checkBoxCONTACTSrest.Checked = false;
             checkBoxMESSrest.Checked = false;
             checkBoxPHOTOSrest.Checked = false;
@@ -962,7 +962,6 @@ namespace BackupHelper
             }
             if (SSHEXEC.Connected) SSHEXEC.Close();
             if (SFTP.Connected) SFTP.Close();
-            Application.Exit();
         }
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
