@@ -36,7 +36,7 @@ namespace BackupHelper
 			this.DeviceNamelabel.Name = "DeviceNamelabel";
 			this.DeviceNamelabel.Size = new System.Drawing.Size(114, 13);
 			this.DeviceNamelabel.TabIndex = 0;
-			this.DeviceNamelabel.Text = "Aucun appreil branché";
+			this.DeviceNamelabel.Text = "Aucun appareil branché";
 			// 
 			// DeviceSerialNumberlabel
 			// 
