@@ -34,6 +34,21 @@ namespace BackupHelper.Tests
             get { return Path.Combine(Backups, name); }
         }
 
+        private bool TabsEnabled
+        {
+            get { return Ui.On(form, () => Field<TabControl>("tabControl1").Enabled); }
+        }
+
+        private string[] ListedBackups
+        {
+            get { return Ui.On(form, () => Field<ListBox>("listBoxSAUV").Items.Cast<string>().ToArray()); }
+        }
+
+        private bool Enabled(string checkBox)
+        {
+            return Ui.On(form, () => Field<CheckBox>(checkBox).Enabled);
+        }
+
         private void OpenPlugged()
         {
             form = Ui.Open(() => new Form1());
@@ -64,7 +79,7 @@ namespace BackupHelper.Tests
 
         private void WaitForTabs()
         {
-            Ui.WaitFor(() => Ui.On(form, () => Field<TabControl>("tabControl1").Enabled), "the tabs to come back");
+            Ui.WaitFor(() => TabsEnabled, "the tabs to come back");
         }
 
         private void Backup(params string[] checkBoxes)
@@ -75,10 +90,10 @@ namespace BackupHelper.Tests
             WaitForTabs();
         }
 
-        private void SelectBackup()
+        private void SelectBackup(string backup)
         {
             ListBox list = Field<ListBox>("listBoxSAUV");
-            Ui.On(form, () => list.SelectedItem = name);
+            Ui.On(form, () => list.SelectedItem = backup);
             Ui.Click(list);
         }
 
@@ -97,9 +112,10 @@ namespace BackupHelper.Tests
             Device.Without("/", () =>
             {
                 form = Ui.Open(() => new Form1());
+                System.Threading.Thread.Sleep(1500); // past the first look for the device
                 Assert.Equal("Appareil non branché", Text("labelConnec"));
-                Assert.False(Ui.On(form, () => Field<TabControl>("tabControl1").Enabled));
-                Assert.Contains(name, Ui.On(form, () => Field<ListBox>("listBoxSAUV").Items.Cast<string>().ToArray()));
+                Assert.False(TabsEnabled);
+                Assert.Contains(name, ListedBackups);
             });
         }
 
@@ -107,13 +123,13 @@ namespace BackupHelper.Tests
         public void PluggingEnablesTheTabsAndStartsTheTunnel()
         {
             OpenPlugged();
-            Assert.True(Ui.On(form, () => Field<TabControl>("tabControl1").Enabled));
+            Assert.True(TabsEnabled);
             Process tunnel = Field<Process>("iTunnelStart");
             Assert.False(tunnel.HasExited);
             Device.Without("/", () =>
             {
                 Ui.WaitFor(() => Text("labelConnec") == "Appareil non branché", "the device to be unplugged");
-                Assert.False(Ui.On(form, () => Field<TabControl>("tabControl1").Enabled));
+                Assert.False(TabsEnabled);
                 Ui.WaitFor(() => tunnel.HasExited, "the tunnel to be killed", 10);
             });
         }
@@ -128,7 +144,7 @@ namespace BackupHelper.Tests
                 form = Ui.Open(() => new Form1());
                 Ui.Answer(caption);
                 Ui.WaitFor(() => Text("labelConnec") == status, status);
-                Assert.False(Ui.On(form, () => Field<TabControl>("tabControl1").Enabled));
+                Assert.False(TabsEnabled);
             });
         }
 
@@ -142,7 +158,7 @@ namespace BackupHelper.Tests
             Assert.Equal(new[] { "Contacts.tar.gz", "Downloads.tar.gz", "Messages.tar.gz", "Photos.tar.gz", "Prefs.tar.gz", "Sources1.tar.gz", "Sources2.tar.gz", "pkg.list" }, files);
             Assert.Contains("private/var/mobile/Library/AddressBook/AddressBook.sqlitedb", ArchiveEntries(Path.Combine(BackupFolder, "Contacts.tar.gz")));
             Assert.Equal(new[] { "apt", "cydia", "openssh", "winterboard" }, File.ReadAllLines(Path.Combine(BackupFolder, "pkg.list")));
-            Assert.Contains(name, Ui.On(form, () => Field<ListBox>("listBoxSAUV").Items.Cast<string>().ToArray()));
+            Assert.Contains(name, ListedBackups);
         }
 
         [Fact]
@@ -151,7 +167,7 @@ namespace BackupHelper.Tests
             OpenPlugged();
             StartBackup("Nom de la sauvegarde à effectuer");
             Assert.Equal("Vous deviez spécifier le nom de la sauvegarde", Ui.Answer("Nom de sauvegarde manquant"));
-            Assert.True(Ui.On(form, () => Field<TabControl>("tabControl1").Enabled));
+            Assert.True(TabsEnabled);
         }
 
         [Fact]
@@ -177,10 +193,10 @@ namespace BackupHelper.Tests
             File.WriteAllText(contacts, "changed");
             Device.Run("dpkg --purge apt");
 
-            SelectBackup();
-            Assert.True(Ui.On(form, () => Field<CheckBox>("checkBoxCONTACTSrest").Enabled));
-            Assert.True(Ui.On(form, () => Field<CheckBox>("checkBoxCYDIAAPPrest").Enabled));
-            Assert.False(Ui.On(form, () => Field<CheckBox>("checkBoxMESSrest").Enabled));
+            SelectBackup(name);
+            Assert.True(Enabled("checkBoxCONTACTSrest"));
+            Assert.True(Enabled("checkBoxCYDIAAPPrest"));
+            Assert.False(Enabled("checkBoxMESSrest"));
             Tick("checkBoxCONTACTSrest", "checkBoxCYDIAAPPrest");
             Press("tabPageREST", "buttonREST");
             Ui.Answer("Redémarrage nécessaire");
@@ -202,12 +218,10 @@ namespace BackupHelper.Tests
             try
             {
                 OpenPlugged();
-                SelectBackup();
-                ListBox list = Field<ListBox>("listBoxSAUV");
-                Ui.On(form, () => list.SelectedItem = name + "b");
-                Ui.Click(list);
-                Assert.False(Ui.On(form, () => Field<CheckBox>("checkBoxCYDIAAPPrest").Enabled));
-                Assert.True(Ui.On(form, () => Field<CheckBox>("checkBoxMESSrest").Enabled));
+                SelectBackup(name);
+                SelectBackup(name + "b");
+                Assert.False(Enabled("checkBoxCYDIAAPPrest"));
+                Assert.True(Enabled("checkBoxMESSrest"));
             }
             finally
             {
@@ -221,10 +235,10 @@ namespace BackupHelper.Tests
             Directory.CreateDirectory(BackupFolder);
             File.WriteAllText(Path.Combine(BackupFolder, "pkg.list"), "cydia\n");
             OpenPlugged();
-            SelectBackup();
+            SelectBackup(name);
             Press("tabPageREST", "buttonDelSauv");
             Ui.WaitFor(() => !Directory.Exists(BackupFolder), "the backup to go");
-            Assert.DoesNotContain(name, Ui.On(form, () => Field<ListBox>("listBoxSAUV").Items.Cast<string>().ToArray()));
+            Assert.DoesNotContain(name, ListedBackups);
         }
 
         [Fact]
