@@ -166,7 +166,7 @@ namespace BackupHelper
         private void SCP_OnTransferProgress(String src, String dst, int transferredBytes, int totalBytes, String message)
         {
             UpdateProgress callback = new UpdateProgress(UpdateProgressTrans);
-            this.Invoke(callback, new object[] { (transferredBytes * 100) / totalBytes });
+            this.Invoke(callback, new object[] { (int)((long)transferredBytes * 100 / totalBytes) });
         }
 
         private void UpdateProgressTrans(int value)

@@ -28,7 +28,9 @@ namespace BackupHelper.Tests
             string folder = Path.Combine(Path.GetTempPath(), package);
             Directory.CreateDirectory(Path.Combine(folder, "DEBIAN"));
             File.WriteAllText(Path.Combine(folder, "DEBIAN", "control"), "Package: " + package + "\nVersion: 1.0\nArchitecture: all\nMaintainer: Test <test@localhost>\nDescription: test\n");
-            Process.Start("dpkg-deb", "--root-owner-group --build " + folder + " " + folder + ".deb").WaitForExit();
+            Directory.CreateDirectory(Path.Combine(folder, "var", "tmp"));
+            Device.WriteLarge(Path.Combine(folder, "var", "tmp", package + ".bin"));
+            Process.Start("dpkg-deb", "-Znone --root-owner-group --build " + folder + " " + folder + ".deb").WaitForExit();
             return folder + ".deb";
         }
 

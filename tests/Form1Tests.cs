@@ -11,12 +11,14 @@ namespace BackupHelper.Tests
     {
         private static readonly string Backups = Path.Combine(Path.GetPathRoot(Application.StartupPath), "BackupHelper", "Sauvegardes");
         private readonly string name = "Test" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string video = Device.Path("/private/var/mobile/Media/DCIM/100APPLE/IMG_0002.MOV");
         private Form1 form;
 
         public void Dispose()
         {
             if (form != null) Ui.Close(form);
             if (Directory.Exists(BackupFolder)) Directory.Delete(BackupFolder, true);
+            File.Delete(video);
         }
 
         private T Field<T>(string field)
@@ -151,12 +153,14 @@ namespace BackupHelper.Tests
         [Fact]
         public void BackupFetchesEveryTickedPart()
         {
+            Device.WriteLarge(video);
             OpenPlugged();
             Backup("checkBoxCONTACTSsauv", "checkBoxMESSsauv", "checkBoxPHOTOSsauv", "checkBoxSOURCESsauv", "checkBoxDOWNsauv", "checkBoxPREFSsauv", "checkBoxCYDIAAPPsauv");
 
             string[] files = Directory.GetFiles(BackupFolder).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal).ToArray();
             Assert.Equal(new[] { "Contacts.tar.gz", "Downloads.tar.gz", "Messages.tar.gz", "Photos.tar.gz", "Prefs.tar.gz", "Sources1.tar.gz", "Sources2.tar.gz", "pkg.list" }, files);
             Assert.Contains("private/var/mobile/Library/AddressBook/AddressBook.sqlitedb", ArchiveEntries(Path.Combine(BackupFolder, "Contacts.tar.gz")));
+            Assert.True(new FileInfo(Path.Combine(BackupFolder, "Photos.tar.gz")).Length > 21 * 1024 * 1024);
             Assert.Equal(new[] { "apt", "cydia", "openssh", "winterboard" }, File.ReadAllLines(Path.Combine(BackupFolder, "pkg.list")));
             Assert.Contains(name, ListedBackups);
         }
@@ -186,24 +190,28 @@ namespace BackupHelper.Tests
         [Fact]
         public void RestorePutsTheBackedUpPartsBack()
         {
+            Device.WriteLarge(video);
+            byte[] videoBefore = File.ReadAllBytes(video);
             OpenPlugged();
-            Backup("checkBoxCONTACTSsauv", "checkBoxCYDIAAPPsauv");
+            Backup("checkBoxCONTACTSsauv", "checkBoxPHOTOSsauv", "checkBoxCYDIAAPPsauv");
             string contacts = Device.Path("/private/var/mobile/Library/AddressBook/AddressBook.sqlitedb");
             string before = File.ReadAllText(contacts);
             File.WriteAllText(contacts, "changed");
+            File.Delete(video);
             Device.Run("dpkg --purge apt");
 
             SelectBackup(name);
             Assert.True(Enabled("checkBoxCONTACTSrest"));
             Assert.True(Enabled("checkBoxCYDIAAPPrest"));
             Assert.False(Enabled("checkBoxMESSrest"));
-            Tick("checkBoxCONTACTSrest", "checkBoxCYDIAAPPrest");
+            Tick("checkBoxCONTACTSrest", "checkBoxPHOTOSrest", "checkBoxCYDIAAPPrest");
             Press("tabPageREST", "buttonREST");
             Ui.Answer("Redémarrage nécessaire");
             Assert.Equal("Restauration de la sauvegarde correctement effectuée.", Ui.Answer("Restauration effectuée"));
             WaitForTabs();
 
             Assert.Equal(before, File.ReadAllText(contacts));
+            Assert.True(videoBefore.SequenceEqual(File.ReadAllBytes(video)));
             Assert.Contains("Package: apt\n", File.ReadAllText(Device.Path("/var/lib/dpkg/status")));
         }
 

@@ -151,6 +151,14 @@ namespace BackupHelper.Tests
             }
         }
 
+        // A file of random bytes, so that no archive shrinks it, past the 21 MB where a percentage of it overflows an int.
+        public static void WriteLarge(string path)
+        {
+            byte[] bytes = new byte[22 * 1024 * 1024];
+            new Random().NextBytes(bytes);
+            System.IO.File.WriteAllBytes(path, bytes);
+        }
+
         // Moves a path of the device away while the action runs: the folder itself unplugs the device.
         public static void Without(string devicePath, Action action)
         {

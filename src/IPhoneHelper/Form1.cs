@@ -945,7 +945,7 @@ namespace BackupHelper
 
         private void TransfUpdate(int Transf, int Total)
         {
-            Progress = (Transf * 100) / Total;
+            Progress = (int)((long)Transf * 100 / Total);
             if (Progress == 100)
             {
                 Progress = 0;

@@ -8,8 +8,9 @@ namespace Tamir.SharpSsh
 {
     public class Scp : SshTransfer<ScpClient>
     {
-        public Scp(string host, string user, string password) : base(new ScpClient(host, 22, user, password, RemotePathTransformation.ShellQuote))
+        public Scp(string host, string user, string password) : base(new ScpClient(host, 22, user, password))
         {
+            client.RemotePathTransformation = RemotePathTransformation.ShellQuote;
         }
 
         public void Put(string fromFilePath, string toFilePath)
