@@ -221,14 +221,18 @@ namespace BackupHelper.Tests
             string other = Path.Combine(Backups, name + "b");
             Directory.CreateDirectory(BackupFolder);
             File.WriteAllText(Path.Combine(BackupFolder, "pkg.list"), "cydia\n");
+            File.WriteAllText(Path.Combine(BackupFolder, "Prefs.tar.gz"), "");
             Directory.CreateDirectory(other);
             File.WriteAllText(Path.Combine(other, "Messages.tar.gz"), "");
             try
             {
                 OpenPlugged();
                 SelectBackup(name);
+                Tick("checkBoxPREFSrest");
                 SelectBackup(name + "b");
                 Assert.False(Enabled("checkBoxCYDIAAPPrest"));
+                Assert.False(Enabled("checkBoxPREFSrest"));
+                Assert.False(Ui.On(form, () => Field<CheckBox>("checkBoxPREFSrest").Checked));
                 Assert.True(Enabled("checkBoxMESSrest"));
             }
             finally

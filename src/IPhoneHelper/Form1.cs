@@ -871,12 +871,14 @@ namespace BackupHelper
             checkBoxPHOTOSrest.Enabled = false;
             checkBoxSOURCESrest.Enabled = false;
             checkBoxDOWNrest.Enabled = false;
+            checkBoxPREFSrest.Enabled = false;
             checkBoxCYDIAAPPrest.Enabled = false;
             checkBoxCONTACTSrest.Checked = false;
             checkBoxMESSrest.Checked = false;
             checkBoxPHOTOSrest.Checked = false;
             checkBoxSOURCESrest.Checked = false;
             checkBoxDOWNrest.Checked = false;
+            checkBoxPREFSrest.Checked = false;
             checkBoxCYDIAAPPrest.Checked = false;
             if (listBoxSAUV.SelectedItem != null)
             {
