@@ -216,6 +216,34 @@ namespace BackupHelper.Tests
         }
 
         [Fact]
+        public void ABackupThatFailsMidwayIsToldAsSuch()
+        {
+            OpenPlugged();
+            Tick("checkBoxCONTACTSsauv");
+            Device.Without("/private/var/tmp", () =>
+            {
+                StartBackup(name);
+                Assert.StartsWith("Erreur inconnue", Ui.Answer("Erreur"));
+            });
+            WaitForTabs();
+        }
+
+        [Fact]
+        public void ARestoreThatFailsIsToldAsSuch()
+        {
+            string contacts = Path.Combine(BackupFolder, "Contacts.tar.gz");
+            Directory.CreateDirectory(BackupFolder);
+            File.WriteAllText(contacts, "");
+            OpenPlugged();
+            SelectBackup(name);
+            Tick("checkBoxCONTACTSrest");
+            File.Delete(contacts);
+            Press("tabPageREST", "buttonREST");
+            Assert.StartsWith("Erreur inconnue", Ui.Answer("Erreur"));
+            WaitForTabs();
+        }
+
+        [Fact]
         public void ClickingAnotherBackupEnablesOnlyItsParts()
         {
             string other = Path.Combine(Backups, name + "b");
@@ -244,13 +272,24 @@ namespace BackupHelper.Tests
         [Fact]
         public void DeleteRemovesTheBackup()
         {
+            string other = Path.Combine(Backups, name + "b");
             Directory.CreateDirectory(BackupFolder);
             File.WriteAllText(Path.Combine(BackupFolder, "pkg.list"), "cydia\n");
-            OpenPlugged();
-            SelectBackup(name);
-            Press("tabPageREST", "buttonDelSauv");
-            Ui.WaitFor(() => !Directory.Exists(BackupFolder), "the backup to go");
-            Assert.DoesNotContain(name, ListedBackups);
+            Directory.CreateDirectory(other);
+            try
+            {
+                OpenPlugged();
+                SelectBackup(name);
+                Press("tabPageREST", "buttonDelSauv");
+                Ui.WaitFor(() => !Directory.Exists(BackupFolder), "the backup to go");
+                Assert.DoesNotContain(name, ListedBackups);
+                // Nothing is selected in the list that remains.
+                Assert.False(Ui.On(form, () => Field<Button>("buttonDelSauv").Enabled || Field<Button>("buttonREST").Enabled));
+            }
+            finally
+            {
+                Directory.Delete(other, true);
+            }
         }
 
         [Fact]

@@ -622,12 +622,13 @@ namespace BackupHelper
             tabControl1.Enabled = true;
             if (englishToolStripMenuItem.Enabled == true) buttonSAUV.Text = "Lancer la Sauvegarde";
             else buttonSAUV.Text = "Start Backup";
+            if (e.Error != null) MessageBox.Show("Erreur inconnue. Voici l'erreur :\n\n" + e.Error.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void buttonREST_Click(object sender, EventArgs e)
         {
             tabControl1.Enabled = false;
-            SauvSelected = listBoxSAUV.SelectedItem.ToString();
+            SauvSelected = Path.Combine(DossierSauv, listBoxSAUV.SelectedItem.ToString());
             buttonREST.Text = "Restauration en cours...";
             backgroundWorkerREST.RunWorkerAsync();
         }
@@ -821,18 +822,19 @@ namespace BackupHelper
                     Line0 = sr0.ReadLine();
                 }
                 sr0.Close();
-                StreamReader sr = new StreamReader(Path.Combine(DossierSauv, SauvSelected, "pkg.list"));
-                string Line = sr.ReadLine();
-                int progress = 0;
-                while ((Line) != null)
+                using (StreamReader sr = new StreamReader(Path.Combine(DossierSauv, SauvSelected, "pkg.list")))
                 {
-                    progress += 1;
-                    this.Invoke(new ProgressUpdate(TransfUpdate), new object[] { progress, filecount });
-                    this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Installation de " + Line });
-                    SSHEXEC.RunCommand("apt-get -y install '" + Line.Replace("'", "'\\''") + "'");
-                    Line = sr.ReadLine();
+                    string Line = sr.ReadLine();
+                    int progress = 0;
+                    while ((Line) != null)
+                    {
+                        progress += 1;
+                        this.Invoke(new ProgressUpdate(TransfUpdate), new object[] { progress, filecount });
+                        this.Invoke(new StatusUpdateMess(StatusUpdate), new object[] { "Installation de " + Line });
+                        SSHEXEC.RunCommand("apt-get -y install '" + Line.Replace("'", "'\\''") + "'");
+                        Line = sr.ReadLine();
+                    }
                 }
-                sr.Close();
                 #endregion
                 MessageBox.Show("Un redémarrage de l'appareil va être effectué pour finaliser l'installation des applications.", "Redémarrage nécessaire", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 SSHEXEC.RunCommand("reboot");
@@ -854,6 +856,7 @@ namespace BackupHelper
             tabControl1.Enabled = true;
             buttonREST.Text = "Restaurer la Sauvegarde";
             UpdateListBoxSauv();
+            if (e.Error != null) MessageBox.Show("Erreur inconnue. Voici l'erreur :\n\n" + e.Error.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void textBoxSAUV_MouseClick(object sender, MouseEventArgs e)
@@ -921,7 +924,7 @@ namespace BackupHelper
                 string Line = Dirs[i];
                 listBoxSAUV.Items.Add(Path.GetFileName(Line));
             }
-            if (listBoxSAUV.Items.Count == 0)
+            if (listBoxSAUV.SelectedItem == null)
             {
                 buttonDelSauv.Enabled = false;
                 buttonREST.Enabled = false;
