@@ -131,6 +131,7 @@ namespace BackupHelper
             // backgroundWorkerDEB
             // 
             this.backgroundWorkerDEB.WorkerReportsProgress = true;
+            this.backgroundWorkerDEB.WorkerSupportsCancellation = true;
             this.backgroundWorkerDEB.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerDEB_DoWork);
             this.backgroundWorkerDEB.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerDEB_RunWorkerCompleted);
             this.backgroundWorkerDEB.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorkerDEB_ProgressChanged);

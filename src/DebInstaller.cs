@@ -76,6 +76,7 @@ namespace BackupHelper
 
         private void buttonINSTALL_Click(object sender, EventArgs e)
         {
+            if (listBoxFILE.Items.Count == 0) return;
             buttonBROWSE.Enabled = false;
             buttonINSTALL.Enabled = false;
             backgroundWorkerDEB.RunWorkerAsync();
@@ -85,13 +86,13 @@ namespace BackupHelper
         {
             try
             {
-                toolStripStatusLabelSTATUS2.Text = "Connexion...";
+                this.Invoke(new UpdateStatus(UpdateStatusText), new object[] { "Connexion..." });
                 if (!SCP.Connected) SCP.Connect();
                 if (!SSHEXEC.Connected) SSHEXEC.Connect();
             }
             catch (Exception ex)
             {
-                toolStripStatusLabelSTATUS2.Text = "Erreur de connexion";
+                this.Invoke(new UpdateStatus(UpdateStatusText), new object[] { "Erreur de connexion" });
                 backgroundWorkerDEB.ReportProgress(0);
                 if (ex.Message.Contains("Aucune connexion n'a pu être établie car l'ordinateur cible l'a expressément refusée"))
                 {
@@ -123,18 +124,23 @@ namespace BackupHelper
             }
             foreach (String debpath in openFileDialogDEB.FileNames)
             {
+                if (backgroundWorkerDEB.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 backgroundWorkerDEB.ReportProgress(15);
                 String debname = Path.GetFileName(debpath);
-                toolStripStatusLabelSTATUS2.Text = "Transfert...";
+                this.Invoke(new UpdateStatus(UpdateStatusText), new object[] { "Transfert..." });
                 SCP.Put(debpath, "/tmp/" + debname);
                 backgroundWorkerDEB.ReportProgress(40);
-                toolStripStatusLabelSTATUS2.Text = "Préparation...";
+                this.Invoke(new UpdateStatus(UpdateStatusText), new object[] { "Préparation..." });
                 SSHEXEC.RunCommand("chmod 777 " + ShellQuote("/tmp/" + debname));
                 backgroundWorkerDEB.ReportProgress(65);
-                toolStripStatusLabelSTATUS2.Text = "Déarchivage...";
+                this.Invoke(new UpdateStatus(UpdateStatusText), new object[] { "Déarchivage..." });
                 SSHEXEC.RunCommand("dpkg -i " + ShellQuote("/tmp/" + debname));
                 backgroundWorkerDEB.ReportProgress(85);
-                toolStripStatusLabelSTATUS2.Text = "Nettoyage...";
+                this.Invoke(new UpdateStatus(UpdateStatusText), new object[] { "Nettoyage..." });
                 SSHEXEC.RunCommand("rm -rf " + ShellQuote("/tmp/" + debname));
                 backgroundWorkerDEB.ReportProgress(100);
             }
@@ -142,7 +148,7 @@ namespace BackupHelper
             SCP.Close();
             SSHEXEC.Close();
             this.Invoke(new Threading(ClearListBox));
-            toolStripStatusLabelSTATUS2.Text = "Terminé";
+            this.Invoke(new UpdateStatus(UpdateStatusText), new object[] { "Terminé" });
         }
 
         private static String ShellQuote(String value)
@@ -154,6 +160,11 @@ namespace BackupHelper
         {
             buttonBROWSE.Enabled = true;
             buttonINSTALL.Enabled = true;
+            if (e.Error != null)
+            {
+                toolStripStatusLabelSTATUS2.Text = "Erreur";
+                MessageBox.Show("Erreur inconnue. Voici l'erreur :\n\n" + e.Error.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void backgroundWorkerDEB_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -162,6 +173,8 @@ namespace BackupHelper
         }
 
         delegate void UpdateProgress(int value);
+
+        delegate void UpdateStatus(String message);
 
         private void SCP_OnTransferProgress(String src, String dst, int transferredBytes, int totalBytes, String message)
         {
@@ -172,6 +185,11 @@ namespace BackupHelper
         private void UpdateProgressTrans(int value)
         {
             progressBarTRANS.Value = value;
+        }
+
+        private void UpdateStatusText(String message)
+        {
+            toolStripStatusLabelSTATUS2.Text = message;
         }
 
         private void DebInstaller_FormClosing(object sender, FormClosingEventArgs e)
