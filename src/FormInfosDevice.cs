@@ -10,17 +10,17 @@ namespace BackupHelper
 		public FormInfosDevice()
 		{
 			InitializeComponent();
-			Device = new iPhone(new ConnectEventHandler(Device_Connect), new ConnectEventHandler(Device_Disconnect));
+			Device = new iPhone(Device_Connect, Device_Disconnect);
 		}
 
 		private void Device_Connect(object sender, ConnectEventArgs args)
 		{
-			base.Invoke(new FormInfosDevice.DelegateOperation(Connected));
+			this.Invoke(new DelegateOperation(Connected));
 		}
 
 		private void Device_Disconnect(object sender, ConnectEventArgs args)
 		{
-			base.Invoke(new FormInfosDevice.DelegateOperation(Disconnected));
+			this.Invoke(new DelegateOperation(Disconnected));
 		}
 
 		private void Connected()
@@ -32,7 +32,7 @@ namespace BackupHelper
 			DeviceBluetoothMacAddresslabel.Text = "Adresse Mac carte Bluetooth: " + Device.DeviceBluetoothMacAddress;
 			if (Device.DeviceType == "iPhone")
 			{
-				base.ClientSize = new Size(351, 373);
+				this.ClientSize = new Size(351, 373);
 				DeviceBasebandVersionlabel.Text = "Version du Baseband: " + Device.DeviceBasebandVersion;
 				DeviceBootloaderVersionlabel.Text = "Version du Bootloader: " + Device.DeviceBootloaderVersion;
 			}
@@ -45,7 +45,7 @@ namespace BackupHelper
 			DeviceFirmwareVersionlabel.Text = "";
 			DeviceWifiMacAddresslabel.Text = "";
 			DeviceBluetoothMacAddresslabel.Text = "";
-			base.ClientSize = new Size(351, 189);
+			this.ClientSize = new Size(351, 189);
 		}
 
 		private iPhone Device;

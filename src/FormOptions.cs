@@ -21,7 +21,7 @@ namespace BackupHelper
 			{
 				USBradioButton.Checked = false;
 				WifiradioButton.Checked = true;
-				IPtextBox.Text = ConfigurationManager.AppSettings["IP"].ToString();
+				IPtextBox.Text = ConfigurationManager.AppSettings["IP"];
 				IPtextBox.Enabled = true;
 			}
 			PasswdtextBox.Text = ConfigurationManager.AppSettings["Password"];
