@@ -68,8 +68,7 @@ namespace BackupHelper
                 toolStripStatusLabelSTATUS2.Text = "Ajout des fichiers Deb à la liste";
                 foreach (String name in openFileDialogDEB.FileNames)
                 {
-                    String name2 = Path.GetFileNameWithoutExtension(name);
-                    listBoxFILE.Items.Add(name2);
+                    listBoxFILE.Items.Add(Path.GetFileNameWithoutExtension(name));
                 }
             }
         }

@@ -816,7 +816,7 @@ namespace BackupHelper
                 int filecount = 0;
                 StreamReader sr0 = new StreamReader(Path.Combine(DossierSauv, SauvSelected, "pkg.list"));
                 string Line0 = sr0.ReadLine();
-                while ((Line0) != null)
+                while (Line0 != null)
                 {
                     filecount += 1;
                     Line0 = sr0.ReadLine();
@@ -826,7 +826,7 @@ namespace BackupHelper
                 {
                     string Line = sr.ReadLine();
                     int progress = 0;
-                    while ((Line) != null)
+                    while (Line != null)
                     {
                         progress += 1;
                         this.Invoke(new ProgressUpdate(TransfUpdate), new object[] { progress, filecount });
@@ -889,8 +889,7 @@ namespace BackupHelper
                 string[] ArchList = Directory.GetFiles(SauvSelected);
                 for (int i = 0; i < ArchList.Length; i++)
                 {
-                    string Line = ArchList[i];
-                    string filename = Path.GetFileName(Line);
+                    string filename = Path.GetFileName(ArchList[i]);
                     if (filename.Contains("Contacts")) checkBoxCONTACTSrest.Enabled = true;
                     if (filename.Contains("Messages")) checkBoxMESSrest.Enabled = true;
                     if (filename.Contains("Photos")) checkBoxPHOTOSrest.Enabled = true;
@@ -921,8 +920,7 @@ namespace BackupHelper
             string[] Dirs = Directory.GetDirectories(DossierSauv);
             for (int i = 0; i < Dirs.Length; i++)
             {
-                string Line = Dirs[i];
-                listBoxSAUV.Items.Add(Path.GetFileName(Line));
+                listBoxSAUV.Items.Add(Path.GetFileName(Dirs[i]));
             }
             if (listBoxSAUV.SelectedItem == null)
             {
@@ -977,7 +975,7 @@ namespace BackupHelper
 
         private void MajToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start(Path.Combine(Application.StartupPath, "Updater.exe"));
+            Process.Start(Path.Combine(Application.StartupPath, "Updater.exe"));
         }
 
         private void françaisToolStripMenuItem_Click(object sender, EventArgs e)
