@@ -23,9 +23,10 @@ namespace Tamir.SharpSsh
 
         public void Put(string fromFilePath, string toFilePath)
         {
+            long total = new FileInfo(fromFilePath).Length;
             using (FileStream local = File.OpenRead(fromFilePath))
             {
-                client.UploadFile(local, toFilePath, done => Progress(fromFilePath, toFilePath, done, local.Length));
+                client.UploadFile(local, toFilePath, done => Progress(fromFilePath, toFilePath, done, total));
             }
         }
 
