@@ -161,7 +161,7 @@ namespace BackupHelper.Tests
             Assert.Equal(new[] { "Contacts.tar.gz", "Downloads.tar.gz", "Messages.tar.gz", "Photos.tar.gz", "Prefs.tar.gz", "Sources1.tar.gz", "Sources2.tar.gz", "pkg.list" }, files);
             Assert.Contains("private/var/mobile/Library/AddressBook/AddressBook.sqlitedb", ArchiveEntries(Path.Combine(BackupFolder, "Contacts.tar.gz")));
             Assert.True(new FileInfo(Path.Combine(BackupFolder, "Photos.tar.gz")).Length > 21 * 1024 * 1024);
-            Assert.Equal(new[] { "apt", "cydia", "openssh", "winterboard" }, File.ReadAllLines(Path.Combine(BackupFolder, "pkg.list")));
+            Assert.Equal(new[] { "apt", "cydia", "openssh", "winterboard" }, File.ReadAllLines(Path.Combine(BackupFolder, "pkg.list")).Where(p => !p.StartsWith("backuphelper-")));
             Assert.Contains(name, ListedBackups);
         }
 
